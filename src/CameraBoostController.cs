@@ -53,7 +53,7 @@ public class CameraBoostController : MonoBehaviour
 		if (this.cooldown == 1 && this.touche == 1)
 		{
 			// Input above 0.1 triggers; touche clears before the wait.
-			if (!(speedUpInputValue <= 0.1f))
+			if (speedUpInputValue > 0.1f)
 			{
 				this.touche = 0;
 				targetPosition = new Vector3(0, 14, -60.9f);

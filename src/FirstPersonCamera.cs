@@ -41,14 +41,14 @@ public class FirstPersonCamera : MonoBehaviour
 
 		if (this.touche_fps == 1)
 		{
-			if (!(fpsInputValue <= 0.1f))
+			if (fpsInputValue > 0.1f)
 			{
 				this.transform.localPosition = new Vector3(0, 1, 8);
 				yield return new WaitForSeconds(0.2f);
 				this.touche_fps = 0;
 			}
 		}
-		else if (!(fpsInputValue <= 0.1f))
+		else if (fpsInputValue > 0.1f)
 		{
 			this.transform.localPosition = new Vector3(0, 14.1f, -32.1f);
 			yield return new WaitForSeconds(0.2f);
